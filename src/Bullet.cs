@@ -36,9 +36,9 @@ public class Bullet : MonoBehaviour {
 			Destroy (gameObject);
 			// The overlay reads Player.score, so this is the total shown on screen.
 			Player.score+=100;
-			if (other.tag=="Cube"){
-				life--;
-			}
+		}
+		if (other.tag=="Cube"){
+			Player.life--;
 		}
 	}
 

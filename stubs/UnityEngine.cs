@@ -25,7 +25,7 @@ namespace UnityEngine {
 	public class Object {
 		public static Object Instantiate (Object original, Vector3 position, Quaternion rotation) {
 			var copy = (GameObject) original.MemberwiseClone ();
-			copy.transform = new Transform { position = position, rotation = rotation, localScale = copy.transform.localScale };
+			copy.transform = new Transform { position = position, rotation = rotation };
 			copy.components = copy.components.ConvertAll (c => { var k = (Component) c.MemberwiseClone (); k.gameObject = copy; return k; });
 			Application.scene.Add (copy);
 			copy.SendMessage ("Start");

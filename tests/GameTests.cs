@@ -4,7 +4,6 @@ using Xunit;
 public class GameTests {
 	static GameTests () { Game.Scenes (); }
 
-	// One frame with these keys typed; returns the object tagged so.
 	static Transform Frame (string keys, string tag) {
 		Input.inputString = keys;
 		Application.Frame (0.1f);
@@ -32,7 +31,7 @@ public class GameTests {
 		System.Console.SetOut (output);
 		var bullet = Frame (" ", "Bullet");
 		Assert.Equal (new Vector3 (7.2f, 1.5f), bullet.position);
-		Assert.Contains ("Score:" + Player.score + " Lifes:3 " + Menu.name, output.ToString ());
+		Assert.Contains ("Score:" + Player.score + " Lifes:" + Player.life + " " + Menu.name, output.ToString ());
 		bullet.position = new Vector3 (7, 8.9f);
 		Assert.Null (Frame ("", "Bullet"));
 	}
@@ -45,9 +44,11 @@ public class GameTests {
 		enemy.position = new Vector3 (0, 0.3f);
 		Assert.Equal (9, Frame ("", "Enemy").position.y);
 		enemy.position = new Vector3 (0, 4);
+		Application.scene.Add (new GameObject { tag = "Cube", transform = { position = enemy.position } });
 		int score = Player.score;
 		Assert.Equal (0, Frame ("", "Explosion").position.x);
 		Assert.Equal (score + 100, Player.score);
+		Assert.Equal (2, Player.life);
 		Assert.Equal (9, enemy.position.y);
 		Assert.Null (Frame ("", "Bullet"));
 	}
