@@ -31,7 +31,7 @@ public class Bullet : MonoBehaviour {
 			// The enemy is reset to a new top position rather than destroyed, so one object is
 			// reused for every spawn.
 			Enemy enemy= (Enemy)other.gameObject.GetComponent("Enemy");
-			GameObject bomb=Instantiate(expl,enemy.transform.position,enemy.transform.rotation)as GameObject;
+			Instantiate(expl,enemy.transform.position,enemy.transform.rotation);
 			enemy.pos();
 			Destroy (gameObject);
 			// The overlay reads Player.score, so this is the total shown on screen.
